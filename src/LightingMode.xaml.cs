@@ -44,8 +44,15 @@ namespace STRIKETE
 		{
 			get
 			{
+				// True while some slider differs from its saved level.
 				bool status					= false;
 
+				if ( GetValue( w_mainSlider ) != m_savedMainValue )
+					status					= true;
+				if ( GetValue( w_wasdSlider ) != m_savedWasdValue )
+					status					= true;
+				if ( GetValue( w_arrowsSlider ) != m_savedArrowsValue )
+					status					= true;
 
 				return status;
 			}
@@ -152,16 +159,7 @@ namespace STRIKETE
 				return;
 
 			// Apply is enabled only while some slider differs from its saved level.
-			bool newApplyNeeded				= false;
-
-			if ( GetValue( w_mainSlider ) != m_savedMainValue )
-				newApplyNeeded				= true;
-			if ( GetValue( w_wasdSlider ) != m_savedWasdValue )
-				newApplyNeeded				= true;
-			if ( GetValue( w_arrowsSlider ) != m_savedArrowsValue )
-				newApplyNeeded				= true;
-
-			w_apply.IsEnabled				= newApplyNeeded;
+			w_apply.IsEnabled				= IsApplyNeeded;
 		}
 
 		private void UpdateUi()
