@@ -40,8 +40,8 @@ namespace Saitek.Branding.Mainstream
 
         public MessageBox()
         {
-            Button ok = new Button { Content = "OK", IsDefault = true, MinWidth = 80, Margin = new Thickness(8) };
-            Button cancel = new Button { Content = "Cancel", IsCancel = true, MinWidth = 80, Margin = new Thickness(8) };
+            Button ok = new Button { Content = "OK", MinWidth = 80, Margin = new Thickness(8) };
+            Button cancel = new Button { Content = "Cancel", MinWidth = 80, Margin = new Thickness(8) };
             ok.Click += (sender, e) => { OkClick?.Invoke(this, e); Close(); };
             cancel.Click += (sender, e) => Close();
 
