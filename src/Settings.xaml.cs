@@ -53,6 +53,7 @@ namespace STRIKETE
                 }
                 else
                 {
+                    m_device = null;
                     DeviceList list = new DeviceList(HidDevice.InterfaceGuid);
                     list.EnumerateExistingDevices();
                     // Any interface with the same VID and PID qualifies, but one is only kept if
@@ -89,9 +90,9 @@ namespace STRIKETE
             base.OnApplyTemplate();
 
             // The three modes differ only in their first default value.
-            w_mode1.SetDefaults(100, 100, 100);
-            w_mode2.SetDefaults(40, 100, 100);
-            w_mode3.SetDefaults(0, 100, 100);
+            w_mode1.SetDefaults(5, 5, 5);
+            w_mode2.SetDefaults(2, 5, 5);
+            w_mode3.SetDefaults(0, 5, 5);
 
             w_mode1.w_apply.Click += Event_Mode1Apply_Click;
             w_mode2.w_apply.Click += Event_Mode2Apply_Click;
@@ -150,7 +151,7 @@ namespace STRIKETE
         /// </summary>
         private void Apply(LightingMode mode)
         {
-            if (m_device == null)
+            if (m_device == null || m_lightingData == null)
             {
                 return;
             }
@@ -250,7 +251,7 @@ namespace STRIKETE
                 w_mode3.ArrowsBacklight = m_lightingData[9];
 
                 // Values just read from the device count as applied. If the read returned null,
-                // the controls stay enabled with their previous values.
+                // the controls stay enabled with their previous values, and applies send nothing.
                 w_mode1.SaveValues();
                 w_mode2.SaveValues();
                 w_mode3.SaveValues();
