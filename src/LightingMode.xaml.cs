@@ -30,9 +30,9 @@ namespace STRIKETE
 
 
 
-		#region BackgorundHighlight Property
+		#region BackgroundHighlight Property
 		[System.ComponentModel.Category( "Brushes" )]
-		public System.Windows.Media.Brush BackgorundHighlight
+		public System.Windows.Media.Brush BackgroundHighlight
 		{
 			get { return w_backgroundColour.Fill; }
 			set { w_backgroundColour.Fill = value; }
