@@ -165,14 +165,9 @@ namespace STRIKETE
 		private void UpdateUi()
 		{
 			// Opacity is the slider's fraction of its range, so 0.1 / 0.25 gives 0.4.
-			double opacity					= w_mainSlider.Value / w_mainSlider.Maximum;
-			w_backlightMain.Fill.Opacity	= opacity;
-
-			opacity							= w_wasdSlider.Value / w_wasdSlider.Maximum;
-			w_backlightWasd.Fill.Opacity	= opacity;
-
-			opacity							= w_arrowsSlider.Value / w_arrowsSlider.Maximum;
-			w_backlightArrows.Fill.Opacity	= opacity;
+			w_backlightMain.Fill.Opacity	= w_mainSlider.Value / w_mainSlider.Maximum;
+			w_backlightWasd.Fill.Opacity	= w_wasdSlider.Value / w_wasdSlider.Maximum;
+			w_backlightArrows.Fill.Opacity	= w_arrowsSlider.Value / w_arrowsSlider.Maximum;
 		}
 
 
