@@ -47,13 +47,9 @@ namespace STRIKETE
         {
             set
             {
-                if (value == null)
+                m_device = null;
+                if (value != null)
                 {
-                    m_device = null;
-                }
-                else
-                {
-                    m_device = null;
                     DeviceList list = new DeviceList(HidDevice.InterfaceGuid);
                     list.EnumerateExistingDevices();
                     // Any interface with the same VID and PID qualifies, but one is only kept if
